@@ -164,7 +164,7 @@ namespace zaldaRex
 				if(m_ViewMode == eViewMode.Text && m_bIsTextFile)
 				{
 					// Load up
-					LineList = clsFileTools.LoadAsTextFile(m_FileName, out m_MaxLineLength);
+					LineList = clsFileTools.LoadAsTextFile(m_FileName, ref m_MaxLineLength);
 					m_bTextParsed = true;
 				}
 
@@ -1053,7 +1053,7 @@ namespace zaldaRex
 					break;
 				}
 
-				for(long i = num_bytes; i >= 0; i--)
+				for(long i = Math.Min(num_bytes, offset - back_offset) - 1; i >= 0; i--)
 				{
 					val = m_FileNav.Bytes[i];
 					if(val >= 32)
@@ -1101,7 +1101,7 @@ namespace zaldaRex
 					if(m_bTextParsed == false)
 					{
 						// Load up
-						LineList = clsFileTools.LoadAsTextFile(m_FileName, out m_MaxLineLength);
+						LineList = clsFileTools.LoadAsTextFile(m_FileName, ref m_MaxLineLength);
 						m_bTextParsed = true;
 					}
 				}
