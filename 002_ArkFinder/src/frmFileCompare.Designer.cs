@@ -5,14 +5,14 @@ namespace ArkFinder
         private torleVia.miravelIconLabel txtFileName1;
         private torleVia.torleVia torleVia1;
         private torleVia.miravelIconLabel txtFileName2;
-        private torleVia.miravelLabel txtHexAddress;
-        private torleVia.miravelLabel miravelLabel1;
-        private torleVia.miravelLabel miravelLabel3;
-        private torleVia.miravelLabel txtDecAddress;
-        private torleVia.miravelLabel txtDecValue;
-        private torleVia.miravelLabel txtHexValue;
-        private torleVia.miravelLabel miravelLabel4;
-        private torleVia.miravelLabel miravelLabel2;
+        private torleVia.miravelIconLabel txtHexAddress;
+        private torleVia.miravelIconLabel miravelLabel1;
+        private torleVia.miravelIconLabel miravelLabel3;
+        private torleVia.miravelIconLabel txtDecAddress;
+        private torleVia.miravelIconLabel txtDecValue;
+        private torleVia.miravelIconLabel txtHexValue;
+        private torleVia.miravelIconLabel miravelLabel4;
+        private torleVia.miravelIconLabel miravelLabel2;
         private System.Windows.Forms.CheckBox chkSyncView;
         private System.Windows.Forms.Button btnNextEqual;
         private System.Windows.Forms.Button btnNextDiff;
@@ -79,14 +79,14 @@ namespace ArkFinder
             this.btnCountDiff = new System.Windows.Forms.Button();
             this.btnPrevEqual = new System.Windows.Forms.Button();
             this.chkSyncView = new System.Windows.Forms.CheckBox();
-            this.txtDecAddress = new torleVia.miravelLabel();
-            this.txtDecValue = new torleVia.miravelLabel();
-            this.txtHexValue = new torleVia.miravelLabel();
-            this.txtHexAddress = new torleVia.miravelLabel();
-            this.miravelLabel2 = new torleVia.miravelLabel();
-            this.miravelLabel4 = new torleVia.miravelLabel();
-            this.miravelLabel3 = new torleVia.miravelLabel();
-            this.miravelLabel1 = new torleVia.miravelLabel();
+            this.txtDecAddress = new torleVia.miravelIconLabel();
+            this.txtDecValue = new torleVia.miravelIconLabel();
+            this.txtHexValue = new torleVia.miravelIconLabel();
+            this.txtHexAddress = new torleVia.miravelIconLabel();
+            this.miravelLabel2 = new torleVia.miravelIconLabel();
+            this.miravelLabel4 = new torleVia.miravelIconLabel();
+            this.miravelLabel3 = new torleVia.miravelIconLabel();
+            this.miravelLabel1 = new torleVia.miravelIconLabel();
             this.txtMessage = new torleVia.miravelIconLabel();
             this.txtFileName2 = new torleVia.miravelIconLabel();
             this.txtFileName1 = new torleVia.miravelIconLabel();
@@ -118,14 +118,14 @@ namespace ArkFinder
             this.miravelDataView2.Location = new System.Drawing.Point(491, 108);
             this.miravelDataView2.Name = "miravelDataView2";
             this.miravelDataView2.RulerTextColor = System.Drawing.Color.White;
-            this.miravelDataView2.SelectionMode = zaldaRex.miravelDataView.eSelectionMode.AscendingOrder;
+            this.miravelDataView2.SelectionMode = zaldaRex.miravelDataView.eSelectionMode.Single;
             this.miravelDataView2.Size = new System.Drawing.Size(479, 414);
             this.miravelDataView2.Space = 7;
             this.miravelDataView2.TabIndex = 28;
             this.miravelDataView2.TitleText = "Text";
             this.miravelDataView2.ValueTextColorDifferent = System.Drawing.Color.Red;
             this.miravelDataView2.ValueTextColorEqual = System.Drawing.Color.GreenYellow;
-            this.miravelDataView2.ViewModeExt = zaldaRex.miravelDataView.eViewMode.Page;
+            this.miravelDataView2.ViewModeExt = zaldaRex.miravelDataView.eViewMode.Hex;
             this.miravelDataView2.CellEnterEvent += new zaldaRex.miravelDataView.CellEnterEventDelegate(this.miravelDataView2_CellEnterEvent);
             this.miravelDataView2.CellLeaveEvent += new zaldaRex.miravelDataView.CellLeaveEventDelegate(this.miravelDataView2_CellLeaveEvent);
             this.miravelDataView2.CellClickEvent += new zaldaRex.miravelDataView.CellClickEventDelegate(this.miravelDataView2_CellClickEvent);
@@ -150,14 +150,14 @@ namespace ArkFinder
             this.miravelDataView1.Location = new System.Drawing.Point(2, 108);
             this.miravelDataView1.Name = "miravelDataView1";
             this.miravelDataView1.RulerTextColor = System.Drawing.Color.White;
-            this.miravelDataView1.SelectionMode = zaldaRex.miravelDataView.eSelectionMode.AscendingOrder;
+            this.miravelDataView1.SelectionMode = zaldaRex.miravelDataView.eSelectionMode.Single;
             this.miravelDataView1.Size = new System.Drawing.Size(484, 414);
             this.miravelDataView1.Space = 7;
             this.miravelDataView1.TabIndex = 28;
             this.miravelDataView1.TitleText = "Text";
             this.miravelDataView1.ValueTextColorDifferent = System.Drawing.Color.Red;
             this.miravelDataView1.ValueTextColorEqual = System.Drawing.Color.GreenYellow;
-            this.miravelDataView1.ViewModeExt = zaldaRex.miravelDataView.eViewMode.Page;
+            this.miravelDataView1.ViewModeExt = zaldaRex.miravelDataView.eViewMode.Hex;
             this.miravelDataView1.CellEnterEvent += new zaldaRex.miravelDataView.CellEnterEventDelegate(this.miravelDataView1_CellEnterEvent);
             this.miravelDataView1.CellLeaveEvent += new zaldaRex.miravelDataView.CellLeaveEventDelegate(this.miravelDataView1_CellLeaveEvent);
             this.miravelDataView1.CellClickEvent += new zaldaRex.miravelDataView.CellClickEventDelegate(this.miravelDataView1_CellClickEvent);
@@ -364,7 +364,7 @@ namespace ArkFinder
             // 
             this.txtDecAddress.BackColor = System.Drawing.Color.Transparent;
             this.txtDecAddress.BackgroundColor = System.Drawing.Color.Black;
-            this.txtDecAddress.BackgroundGradientMode = torleVia.miravelLabel.GroupBoxGradientMode.None;
+            this.txtDecAddress.BackgroundGradientMode = torleVia.miravelIconLabel.GroupBoxGradientMode.None;
             this.txtDecAddress.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtDecAddress.ForeColor = System.Drawing.Color.White;
             this.txtDecAddress.GradientColor = System.Drawing.Color.Black;
@@ -374,20 +374,20 @@ namespace ArkFinder
             this.txtDecAddress.RoundCorners = 8;
             this.txtDecAddress.ShadowColor = System.Drawing.Color.DarkGray;
             this.txtDecAddress.ShadowThickness = 0;
-            this.txtDecAddress.Shape = torleVia.miravelLabel.ShapeType.Rectagle;
+            this.txtDecAddress.Shape = torleVia.miravelIconLabel.ShapeType.Rectagle;
             this.txtDecAddress.Size = new System.Drawing.Size(114, 20);
             this.txtDecAddress.TabIndex = 27;
             this.txtDecAddress.TabStop = false;
             this.txtDecAddress.Text3D = false;
             this.txtDecAddress.TextAlign = System.Drawing.StringAlignment.Center;
-            this.txtDecAddress.TextDirection = torleVia.miravelLabel.TextDirectionMode.Horizontal;
+            this.txtDecAddress.TextDirection = torleVia.miravelIconLabel.TextDirectionMode.Horizontal;
             this.txtDecAddress.TextShadowColor = System.Drawing.Color.White;
             // 
             // txtDecValue
             // 
             this.txtDecValue.BackColor = System.Drawing.Color.Transparent;
             this.txtDecValue.BackgroundColor = System.Drawing.Color.Black;
-            this.txtDecValue.BackgroundGradientMode = torleVia.miravelLabel.GroupBoxGradientMode.None;
+            this.txtDecValue.BackgroundGradientMode = torleVia.miravelIconLabel.GroupBoxGradientMode.None;
             this.txtDecValue.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtDecValue.ForeColor = System.Drawing.Color.White;
             this.txtDecValue.GradientColor = System.Drawing.Color.Black;
@@ -397,20 +397,20 @@ namespace ArkFinder
             this.txtDecValue.RoundCorners = 8;
             this.txtDecValue.ShadowColor = System.Drawing.Color.DarkGray;
             this.txtDecValue.ShadowThickness = 0;
-            this.txtDecValue.Shape = torleVia.miravelLabel.ShapeType.Rectagle;
+            this.txtDecValue.Shape = torleVia.miravelIconLabel.ShapeType.Rectagle;
             this.txtDecValue.Size = new System.Drawing.Size(43, 20);
             this.txtDecValue.TabIndex = 27;
             this.txtDecValue.TabStop = false;
             this.txtDecValue.Text3D = false;
             this.txtDecValue.TextAlign = System.Drawing.StringAlignment.Center;
-            this.txtDecValue.TextDirection = torleVia.miravelLabel.TextDirectionMode.Horizontal;
+            this.txtDecValue.TextDirection = torleVia.miravelIconLabel.TextDirectionMode.Horizontal;
             this.txtDecValue.TextShadowColor = System.Drawing.Color.White;
             // 
             // txtHexValue
             // 
             this.txtHexValue.BackColor = System.Drawing.Color.Transparent;
             this.txtHexValue.BackgroundColor = System.Drawing.Color.Black;
-            this.txtHexValue.BackgroundGradientMode = torleVia.miravelLabel.GroupBoxGradientMode.None;
+            this.txtHexValue.BackgroundGradientMode = torleVia.miravelIconLabel.GroupBoxGradientMode.None;
             this.txtHexValue.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtHexValue.ForeColor = System.Drawing.Color.White;
             this.txtHexValue.GradientColor = System.Drawing.Color.Black;
@@ -420,20 +420,20 @@ namespace ArkFinder
             this.txtHexValue.RoundCorners = 8;
             this.txtHexValue.ShadowColor = System.Drawing.Color.DarkGray;
             this.txtHexValue.ShadowThickness = 0;
-            this.txtHexValue.Shape = torleVia.miravelLabel.ShapeType.Rectagle;
+            this.txtHexValue.Shape = torleVia.miravelIconLabel.ShapeType.Rectagle;
             this.txtHexValue.Size = new System.Drawing.Size(43, 20);
             this.txtHexValue.TabIndex = 27;
             this.txtHexValue.TabStop = false;
             this.txtHexValue.Text3D = false;
             this.txtHexValue.TextAlign = System.Drawing.StringAlignment.Center;
-            this.txtHexValue.TextDirection = torleVia.miravelLabel.TextDirectionMode.Horizontal;
+            this.txtHexValue.TextDirection = torleVia.miravelIconLabel.TextDirectionMode.Horizontal;
             this.txtHexValue.TextShadowColor = System.Drawing.Color.White;
             // 
             // txtHexAddress
             // 
             this.txtHexAddress.BackColor = System.Drawing.Color.Transparent;
             this.txtHexAddress.BackgroundColor = System.Drawing.Color.Black;
-            this.txtHexAddress.BackgroundGradientMode = torleVia.miravelLabel.GroupBoxGradientMode.None;
+            this.txtHexAddress.BackgroundGradientMode = torleVia.miravelIconLabel.GroupBoxGradientMode.None;
             this.txtHexAddress.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.txtHexAddress.ForeColor = System.Drawing.Color.White;
             this.txtHexAddress.GradientColor = System.Drawing.Color.Black;
@@ -443,20 +443,20 @@ namespace ArkFinder
             this.txtHexAddress.RoundCorners = 8;
             this.txtHexAddress.ShadowColor = System.Drawing.Color.DarkGray;
             this.txtHexAddress.ShadowThickness = 0;
-            this.txtHexAddress.Shape = torleVia.miravelLabel.ShapeType.Rectagle;
+            this.txtHexAddress.Shape = torleVia.miravelIconLabel.ShapeType.Rectagle;
             this.txtHexAddress.Size = new System.Drawing.Size(114, 20);
             this.txtHexAddress.TabIndex = 27;
             this.txtHexAddress.TabStop = false;
             this.txtHexAddress.Text3D = false;
             this.txtHexAddress.TextAlign = System.Drawing.StringAlignment.Center;
-            this.txtHexAddress.TextDirection = torleVia.miravelLabel.TextDirectionMode.Horizontal;
+            this.txtHexAddress.TextDirection = torleVia.miravelIconLabel.TextDirectionMode.Horizontal;
             this.txtHexAddress.TextShadowColor = System.Drawing.Color.White;
             // 
             // miravelLabel2
             // 
             this.miravelLabel2.BackColor = System.Drawing.Color.Transparent;
             this.miravelLabel2.BackgroundColor = System.Drawing.Color.White;
-            this.miravelLabel2.BackgroundGradientMode = torleVia.miravelLabel.GroupBoxGradientMode.BottomToTop;
+            this.miravelLabel2.BackgroundGradientMode = torleVia.miravelIconLabel.GroupBoxGradientMode.BottomToTop;
             this.miravelLabel2.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.miravelLabel2.GradientColor = System.Drawing.Color.Orange;
             this.miravelLabel2.LabelText = "Hex Value";
@@ -465,20 +465,20 @@ namespace ArkFinder
             this.miravelLabel2.RoundCorners = 1;
             this.miravelLabel2.ShadowColor = System.Drawing.Color.DarkGray;
             this.miravelLabel2.ShadowThickness = 1;
-            this.miravelLabel2.Shape = torleVia.miravelLabel.ShapeType.Rectagle;
+            this.miravelLabel2.Shape = torleVia.miravelIconLabel.ShapeType.Rectagle;
             this.miravelLabel2.Size = new System.Drawing.Size(77, 20);
             this.miravelLabel2.TabIndex = 27;
             this.miravelLabel2.TabStop = false;
             this.miravelLabel2.Text3D = false;
             this.miravelLabel2.TextAlign = System.Drawing.StringAlignment.Near;
-            this.miravelLabel2.TextDirection = torleVia.miravelLabel.TextDirectionMode.Horizontal;
+            this.miravelLabel2.TextDirection = torleVia.miravelIconLabel.TextDirectionMode.Horizontal;
             this.miravelLabel2.TextShadowColor = System.Drawing.Color.White;
             // 
             // miravelLabel4
             // 
             this.miravelLabel4.BackColor = System.Drawing.Color.Transparent;
             this.miravelLabel4.BackgroundColor = System.Drawing.Color.White;
-            this.miravelLabel4.BackgroundGradientMode = torleVia.miravelLabel.GroupBoxGradientMode.BottomToTop;
+            this.miravelLabel4.BackgroundGradientMode = torleVia.miravelIconLabel.GroupBoxGradientMode.BottomToTop;
             this.miravelLabel4.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.miravelLabel4.GradientColor = System.Drawing.Color.Orange;
             this.miravelLabel4.LabelText = " Dec Value";
@@ -487,20 +487,20 @@ namespace ArkFinder
             this.miravelLabel4.RoundCorners = 1;
             this.miravelLabel4.ShadowColor = System.Drawing.Color.DarkGray;
             this.miravelLabel4.ShadowThickness = 1;
-            this.miravelLabel4.Shape = torleVia.miravelLabel.ShapeType.Rectagle;
+            this.miravelLabel4.Shape = torleVia.miravelIconLabel.ShapeType.Rectagle;
             this.miravelLabel4.Size = new System.Drawing.Size(77, 20);
             this.miravelLabel4.TabIndex = 27;
             this.miravelLabel4.TabStop = false;
             this.miravelLabel4.Text3D = false;
             this.miravelLabel4.TextAlign = System.Drawing.StringAlignment.Near;
-            this.miravelLabel4.TextDirection = torleVia.miravelLabel.TextDirectionMode.Horizontal;
+            this.miravelLabel4.TextDirection = torleVia.miravelIconLabel.TextDirectionMode.Horizontal;
             this.miravelLabel4.TextShadowColor = System.Drawing.Color.White;
             // 
             // miravelLabel3
             // 
             this.miravelLabel3.BackColor = System.Drawing.Color.Transparent;
             this.miravelLabel3.BackgroundColor = System.Drawing.Color.White;
-            this.miravelLabel3.BackgroundGradientMode = torleVia.miravelLabel.GroupBoxGradientMode.BottomToTop;
+            this.miravelLabel3.BackgroundGradientMode = torleVia.miravelIconLabel.GroupBoxGradientMode.BottomToTop;
             this.miravelLabel3.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.miravelLabel3.GradientColor = System.Drawing.Color.Orange;
             this.miravelLabel3.LabelText = " Dec Address";
@@ -509,20 +509,20 @@ namespace ArkFinder
             this.miravelLabel3.RoundCorners = 1;
             this.miravelLabel3.ShadowColor = System.Drawing.Color.DarkGray;
             this.miravelLabel3.ShadowThickness = 1;
-            this.miravelLabel3.Shape = torleVia.miravelLabel.ShapeType.Rectagle;
+            this.miravelLabel3.Shape = torleVia.miravelIconLabel.ShapeType.Rectagle;
             this.miravelLabel3.Size = new System.Drawing.Size(96, 20);
             this.miravelLabel3.TabIndex = 27;
             this.miravelLabel3.TabStop = false;
             this.miravelLabel3.Text3D = false;
             this.miravelLabel3.TextAlign = System.Drawing.StringAlignment.Near;
-            this.miravelLabel3.TextDirection = torleVia.miravelLabel.TextDirectionMode.Horizontal;
+            this.miravelLabel3.TextDirection = torleVia.miravelIconLabel.TextDirectionMode.Horizontal;
             this.miravelLabel3.TextShadowColor = System.Drawing.Color.White;
             // 
             // miravelLabel1
             // 
             this.miravelLabel1.BackColor = System.Drawing.Color.Transparent;
             this.miravelLabel1.BackgroundColor = System.Drawing.Color.White;
-            this.miravelLabel1.BackgroundGradientMode = torleVia.miravelLabel.GroupBoxGradientMode.BottomToTop;
+            this.miravelLabel1.BackgroundGradientMode = torleVia.miravelIconLabel.GroupBoxGradientMode.BottomToTop;
             this.miravelLabel1.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.miravelLabel1.GradientColor = System.Drawing.Color.Orange;
             this.miravelLabel1.LabelText = " Hex Address";
@@ -531,13 +531,13 @@ namespace ArkFinder
             this.miravelLabel1.RoundCorners = 1;
             this.miravelLabel1.ShadowColor = System.Drawing.Color.DarkGray;
             this.miravelLabel1.ShadowThickness = 1;
-            this.miravelLabel1.Shape = torleVia.miravelLabel.ShapeType.Rectagle;
+            this.miravelLabel1.Shape = torleVia.miravelIconLabel.ShapeType.Rectagle;
             this.miravelLabel1.Size = new System.Drawing.Size(96, 20);
             this.miravelLabel1.TabIndex = 27;
             this.miravelLabel1.TabStop = false;
             this.miravelLabel1.Text3D = false;
             this.miravelLabel1.TextAlign = System.Drawing.StringAlignment.Near;
-            this.miravelLabel1.TextDirection = torleVia.miravelLabel.TextDirectionMode.Horizontal;
+            this.miravelLabel1.TextDirection = torleVia.miravelIconLabel.TextDirectionMode.Horizontal;
             this.miravelLabel1.TextShadowColor = System.Drawing.Color.White;
             // 
             // txtMessage

@@ -40,12 +40,12 @@ namespace ArkFinder {
       this.txtMinSize = new System.Windows.Forms.TextBox();
       this.txtSearchPattern = new System.Windows.Forms.TextBox();
       this.cmbSizeLimits = new System.Windows.Forms.ComboBox();
-      this.miravelLabel5 = new torleVia.miravelLabel();
-      this.miravelLabel4 = new torleVia.miravelLabel();
-      this.miravelLabel6 = new torleVia.miravelLabel();
-      this.miravelLabel3 = new torleVia.miravelLabel();
-      this.miravelLabel2 = new torleVia.miravelLabel();
-      this.miravelLabel1 = new torleVia.miravelLabel();
+      this.miravelLabel5 = new torleVia.miravelIconLabel();
+      this.miravelLabel4 = new torleVia.miravelIconLabel();
+      this.miravelLabel6 = new torleVia.miravelIconLabel();
+      this.miravelLabel3 = new torleVia.miravelIconLabel();
+      this.miravelLabel2 = new torleVia.miravelIconLabel();
+      this.miravelLabel1 = new torleVia.miravelIconLabel();
       this.lstPathToFind = new System.Windows.Forms.ListBox();
       this.btnDelPath = new System.Windows.Forms.Button();
       this.btnAddPath = new System.Windows.Forms.Button();
@@ -251,7 +251,7 @@ namespace ArkFinder {
       // 
       this.miravelLabel5.BackColor = System.Drawing.Color.Transparent;
       this.miravelLabel5.BackgroundColor = System.Drawing.Color.White;
-      this.miravelLabel5.BackgroundGradientMode = torleVia.miravelLabel.GroupBoxGradientMode.BottomToTop;
+      this.miravelLabel5.BackgroundGradientMode = torleVia.miravelIconLabel.GroupBoxGradientMode.BottomToTop;
       this.miravelLabel5.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.miravelLabel5.GradientColor = System.Drawing.Color.Orange;
       this.miravelLabel5.LabelText = "Max Size (Kb)";
@@ -260,20 +260,20 @@ namespace ArkFinder {
       this.miravelLabel5.RoundCorners = 1;
       this.miravelLabel5.ShadowColor = System.Drawing.Color.DarkGray;
       this.miravelLabel5.ShadowThickness = 1;
-      this.miravelLabel5.Shape = torleVia.miravelLabel.ShapeType.Rectagle;
+      this.miravelLabel5.Shape = torleVia.miravelIconLabel.ShapeType.Rectagle;
       this.miravelLabel5.Size = new System.Drawing.Size(80, 19);
       this.miravelLabel5.TabIndex = 19;
       this.miravelLabel5.TabStop = false;
       this.miravelLabel5.Text3D = false;
       this.miravelLabel5.TextAlign = System.Drawing.StringAlignment.Near;
-      this.miravelLabel5.TextDirection = torleVia.miravelLabel.TextDirectionMode.Horizontal;
+      this.miravelLabel5.TextDirection = torleVia.miravelIconLabel.TextDirectionMode.Horizontal;
       this.miravelLabel5.TextShadowColor = System.Drawing.Color.White;
       // 
       // miravelLabel4
       // 
       this.miravelLabel4.BackColor = System.Drawing.Color.Transparent;
       this.miravelLabel4.BackgroundColor = System.Drawing.Color.White;
-      this.miravelLabel4.BackgroundGradientMode = torleVia.miravelLabel.GroupBoxGradientMode.BottomToTop;
+      this.miravelLabel4.BackgroundGradientMode = torleVia.miravelIconLabel.GroupBoxGradientMode.BottomToTop;
       this.miravelLabel4.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.miravelLabel4.GradientColor = System.Drawing.Color.Orange;
       this.miravelLabel4.LabelText = "Min Size (Kb)";
@@ -282,20 +282,20 @@ namespace ArkFinder {
       this.miravelLabel4.RoundCorners = 1;
       this.miravelLabel4.ShadowColor = System.Drawing.Color.DarkGray;
       this.miravelLabel4.ShadowThickness = 1;
-      this.miravelLabel4.Shape = torleVia.miravelLabel.ShapeType.Rectagle;
+      this.miravelLabel4.Shape = torleVia.miravelIconLabel.ShapeType.Rectagle;
       this.miravelLabel4.Size = new System.Drawing.Size(80, 21);
       this.miravelLabel4.TabIndex = 19;
       this.miravelLabel4.TabStop = false;
       this.miravelLabel4.Text3D = false;
       this.miravelLabel4.TextAlign = System.Drawing.StringAlignment.Near;
-      this.miravelLabel4.TextDirection = torleVia.miravelLabel.TextDirectionMode.Horizontal;
+      this.miravelLabel4.TextDirection = torleVia.miravelIconLabel.TextDirectionMode.Horizontal;
       this.miravelLabel4.TextShadowColor = System.Drawing.Color.White;
       // 
       // miravelLabel6
       // 
       this.miravelLabel6.BackColor = System.Drawing.Color.Transparent;
       this.miravelLabel6.BackgroundColor = System.Drawing.Color.White;
-      this.miravelLabel6.BackgroundGradientMode = torleVia.miravelLabel.GroupBoxGradientMode.BottomToTop;
+      this.miravelLabel6.BackgroundGradientMode = torleVia.miravelIconLabel.GroupBoxGradientMode.BottomToTop;
       this.miravelLabel6.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.miravelLabel6.GradientColor = System.Drawing.Color.Orange;
       this.miravelLabel6.LabelText = "Size Limits";
@@ -304,20 +304,20 @@ namespace ArkFinder {
       this.miravelLabel6.RoundCorners = 1;
       this.miravelLabel6.ShadowColor = System.Drawing.Color.DarkGray;
       this.miravelLabel6.ShadowThickness = 1;
-      this.miravelLabel6.Shape = torleVia.miravelLabel.ShapeType.Rectagle;
+      this.miravelLabel6.Shape = torleVia.miravelIconLabel.ShapeType.Rectagle;
       this.miravelLabel6.Size = new System.Drawing.Size(160, 15);
       this.miravelLabel6.TabIndex = 19;
       this.miravelLabel6.TabStop = false;
       this.miravelLabel6.Text3D = false;
       this.miravelLabel6.TextAlign = System.Drawing.StringAlignment.Near;
-      this.miravelLabel6.TextDirection = torleVia.miravelLabel.TextDirectionMode.Horizontal;
+      this.miravelLabel6.TextDirection = torleVia.miravelIconLabel.TextDirectionMode.Horizontal;
       this.miravelLabel6.TextShadowColor = System.Drawing.Color.White;
       // 
       // miravelLabel3
       // 
       this.miravelLabel3.BackColor = System.Drawing.Color.Transparent;
       this.miravelLabel3.BackgroundColor = System.Drawing.Color.White;
-      this.miravelLabel3.BackgroundGradientMode = torleVia.miravelLabel.GroupBoxGradientMode.BottomToTop;
+      this.miravelLabel3.BackgroundGradientMode = torleVia.miravelIconLabel.GroupBoxGradientMode.BottomToTop;
       this.miravelLabel3.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.miravelLabel3.GradientColor = System.Drawing.Color.Orange;
       this.miravelLabel3.LabelText = "Search Pattern";
@@ -326,20 +326,20 @@ namespace ArkFinder {
       this.miravelLabel3.RoundCorners = 1;
       this.miravelLabel3.ShadowColor = System.Drawing.Color.DarkGray;
       this.miravelLabel3.ShadowThickness = 1;
-      this.miravelLabel3.Shape = torleVia.miravelLabel.ShapeType.Rectagle;
+      this.miravelLabel3.Shape = torleVia.miravelIconLabel.ShapeType.Rectagle;
       this.miravelLabel3.Size = new System.Drawing.Size(158, 15);
       this.miravelLabel3.TabIndex = 19;
       this.miravelLabel3.TabStop = false;
       this.miravelLabel3.Text3D = false;
       this.miravelLabel3.TextAlign = System.Drawing.StringAlignment.Near;
-      this.miravelLabel3.TextDirection = torleVia.miravelLabel.TextDirectionMode.Horizontal;
+      this.miravelLabel3.TextDirection = torleVia.miravelIconLabel.TextDirectionMode.Horizontal;
       this.miravelLabel3.TextShadowColor = System.Drawing.Color.White;
       // 
       // miravelLabel2
       // 
       this.miravelLabel2.BackColor = System.Drawing.Color.Transparent;
       this.miravelLabel2.BackgroundColor = System.Drawing.Color.White;
-      this.miravelLabel2.BackgroundGradientMode = torleVia.miravelLabel.GroupBoxGradientMode.BottomToTop;
+      this.miravelLabel2.BackgroundGradientMode = torleVia.miravelIconLabel.GroupBoxGradientMode.BottomToTop;
       this.miravelLabel2.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.miravelLabel2.GradientColor = System.Drawing.Color.Orange;
       this.miravelLabel2.LabelText = "Compare Options";
@@ -348,20 +348,20 @@ namespace ArkFinder {
       this.miravelLabel2.RoundCorners = 1;
       this.miravelLabel2.ShadowColor = System.Drawing.Color.DarkGray;
       this.miravelLabel2.ShadowThickness = 1;
-      this.miravelLabel2.Shape = torleVia.miravelLabel.ShapeType.Rectagle;
+      this.miravelLabel2.Shape = torleVia.miravelIconLabel.ShapeType.Rectagle;
       this.miravelLabel2.Size = new System.Drawing.Size(174, 15);
       this.miravelLabel2.TabIndex = 19;
       this.miravelLabel2.TabStop = false;
       this.miravelLabel2.Text3D = false;
       this.miravelLabel2.TextAlign = System.Drawing.StringAlignment.Near;
-      this.miravelLabel2.TextDirection = torleVia.miravelLabel.TextDirectionMode.Horizontal;
+      this.miravelLabel2.TextDirection = torleVia.miravelIconLabel.TextDirectionMode.Horizontal;
       this.miravelLabel2.TextShadowColor = System.Drawing.Color.White;
       // 
       // miravelLabel1
       // 
       this.miravelLabel1.BackColor = System.Drawing.Color.Transparent;
       this.miravelLabel1.BackgroundColor = System.Drawing.Color.White;
-      this.miravelLabel1.BackgroundGradientMode = torleVia.miravelLabel.GroupBoxGradientMode.BottomToTop;
+      this.miravelLabel1.BackgroundGradientMode = torleVia.miravelIconLabel.GroupBoxGradientMode.BottomToTop;
       this.miravelLabel1.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
       this.miravelLabel1.GradientColor = System.Drawing.Color.Orange;
       this.miravelLabel1.LabelText = "Search Path";
@@ -370,13 +370,13 @@ namespace ArkFinder {
       this.miravelLabel1.RoundCorners = 1;
       this.miravelLabel1.ShadowColor = System.Drawing.Color.DarkGray;
       this.miravelLabel1.ShadowThickness = 1;
-      this.miravelLabel1.Shape = torleVia.miravelLabel.ShapeType.Rectagle;
+      this.miravelLabel1.Shape = torleVia.miravelIconLabel.ShapeType.Rectagle;
       this.miravelLabel1.Size = new System.Drawing.Size(453, 15);
       this.miravelLabel1.TabIndex = 19;
       this.miravelLabel1.TabStop = false;
       this.miravelLabel1.Text3D = false;
       this.miravelLabel1.TextAlign = System.Drawing.StringAlignment.Near;
-      this.miravelLabel1.TextDirection = torleVia.miravelLabel.TextDirectionMode.Horizontal;
+      this.miravelLabel1.TextDirection = torleVia.miravelIconLabel.TextDirectionMode.Horizontal;
       this.miravelLabel1.TextShadowColor = System.Drawing.Color.White;
       // 
       // lstPathToFind
@@ -982,8 +982,8 @@ namespace ArkFinder {
     private System.Windows.Forms.Button btnAddPath;
     private System.Windows.Forms.Button btnDelPath;
     private System.Windows.Forms.ListBox lstPathToFind;
-    private torleVia.miravelLabel miravelLabel1;
-    private torleVia.miravelLabel miravelLabel2;
+    private torleVia.miravelIconLabel miravelLabel1;
+    private torleVia.miravelIconLabel miravelLabel2;
     private System.Windows.Forms.ComboBox cmbSizeLimits;
     private System.Windows.Forms.ToolStripStatusLabel lblMessage;
     private System.Windows.Forms.Button btnSelectAll;
@@ -993,7 +993,7 @@ namespace ArkFinder {
     private System.Windows.Forms.Button btnCopySelected;
     private System.Windows.Forms.Button btnMoveSelected;
     private System.Windows.Forms.TextBox txtSearchPattern;
-    private torleVia.miravelLabel miravelLabel3;
+    private torleVia.miravelIconLabel miravelLabel3;
     bool bRunning = false;
     System.Threading.Thread WorkThread = null;
     int cntDirs = 0;
@@ -1018,8 +1018,8 @@ namespace ArkFinder {
     private System.Windows.Forms.ProgressBar progressBar2;
     private System.Windows.Forms.TextBox txtMaxSize;
     private System.Windows.Forms.TextBox txtMinSize;
-    private torleVia.miravelLabel miravelLabel5;
-    private torleVia.miravelLabel miravelLabel4;
+    private torleVia.miravelIconLabel miravelLabel5;
+    private torleVia.miravelIconLabel miravelLabel4;
     private System.Windows.Forms.CheckBox chkIncludeSubdir;
     private System.Windows.Forms.ImageList imgFlags;
     System.Drawing.Color[] m_FlashColors = { System.Drawing.Color.Crimson, System.Drawing.Color.White };
@@ -1027,7 +1027,7 @@ namespace ArkFinder {
     torleVia.torleVia torleVia1;
     uint[] compareSizeLimits = { 0U, 4096U, 32768U, 262144U, 1048576U, 8388608U, 16777216U, 67108864U, 268435456U, 671088640U, 1073741824U, 2147483648U };
     private System.Windows.Forms.TextBox textBox1;
-    private torleVia.miravelLabel miravelLabel6;
+    private torleVia.miravelIconLabel miravelLabel6;
     private System.Windows.Forms.Label label2;
     private System.Windows.Forms.Label label1;
     private System.Windows.Forms.ToolTip toolTip;

@@ -3,9 +3,55 @@ using System.Collections;
 using System.IO;
 using System.Resources;
 using bririRo;
+using FileTools = bririRo.FileTools;
 using System.Management;
+using System.Windows.Forms;
 
 namespace ArkFinder {
+	/// <summary>
+	/// The main window: the duplicates screen and the compare screen as its two pages.
+	/// </summary>
+	internal class frmMain : Form {
+		private TabControl tabMain = new TabControl();
+		private frmFindDuplicates m_frmFindDuplicates;
+		private frmFileCompare m_frmFileCompare;
+
+		public frmMain() {
+			Text = clsActivation.IsDemo() ? "ArkFinder - DEMO" : "ArkFinder";
+			ClientSize = new System.Drawing.Size(1040, 640);
+			StartPosition = FormStartPosition.CenterScreen;
+			m_frmFileCompare = new frmFileCompare();
+			clsGlobal.m_frmFileCompare = m_frmFileCompare;
+			m_frmFindDuplicates = new frmFindDuplicates();
+			tabMain.Dock = DockStyle.Fill;
+			AddPage("Find Duplicates", m_frmFindDuplicates);
+			AddPage("File Compare", m_frmFileCompare);
+			Controls.Add(tabMain);
+			FormClosing += new FormClosingEventHandler(frmMain_FormClosing);
+		}
+
+		private void AddPage(string title, Form screen) {
+			TabPage page = new TabPage(title);
+			page.Controls.Add(screen);
+			tabMain.TabPages.Add(page);
+			screen.Show();
+		}
+
+		/// <summary>
+		/// Closing the screens runs their FormClosing, where the settings are kept; a screen that
+		/// refuses, because it is running, keeps the main window open.
+		/// </summary>
+		private void frmMain_FormClosing(object sender, FormClosingEventArgs e) {
+			foreach(Form screen in new Form[] { m_frmFindDuplicates, m_frmFileCompare }) {
+				screen.Close();
+				if(!screen.IsDisposed) {
+					e.Cancel = true;
+					return;
+				}
+			}
+		}
+	}
+
 	internal static class clsConfig {
 		static string RegPath = @"Software\miravel\ArkFinder_1\";
 
