@@ -1,0 +1,84 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+// clsFileTools keeps its state in statics and the forms share clsConfig: one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ArkFinder.Tests
+{
+    /// <summary>
+    /// A temporary folder for the files a test makes; it is removed afterwards.
+    /// </summary>
+    public class clsTestFolder : IDisposable
+    {
+        public string Path;
+
+        public clsTestFolder()
+        {
+            Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "arkfinder-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path);
+        }
+
+        public string File(string name, byte[] data)
+        {
+            string filename = System.IO.Path.Combine(Path, name);
+            Directory.CreateDirectory(System.IO.Path.GetDirectoryName(filename));
+            System.IO.File.WriteAllBytes(filename, data);
+            return filename;
+        }
+
+        public string File(string name, string text)
+        {
+            return File(name, System.Text.Encoding.ASCII.GetBytes(text));
+        }
+
+        public void Dispose()
+        {
+            try { Directory.Delete(Path, true); }
+            catch (Exception) { }
+        }
+
+        /// <summary>
+        /// Bytes 0, 1, 2, ... of the given length.
+        /// </summary>
+        public static byte[] Bytes(int length)
+        {
+            byte[] data = new byte[length];
+            for (int i = 0; i < length; i++) data[i] = (byte)i;
+            return data;
+        }
+
+        /// <summary>
+        /// Pumps the form messages until the condition holds, for at most 30 seconds.
+        /// </summary>
+        public static void WaitFor(Func<bool> condition)
+        {
+            DateTime end = DateTime.Now.AddSeconds(30);
+            while (!condition())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        public static object Get(object obj, string field)
+        {
+            return obj.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(obj);
+        }
+
+        public static object Call(object obj, string method, params object[] args)
+        {
+            return obj.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(obj, args);
+        }
+
+        public static void Click(object form, string handler)
+        {
+            Call(form, handler, form, EventArgs.Empty);
+        }
+    }
+}
