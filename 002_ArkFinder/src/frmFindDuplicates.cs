@@ -564,7 +564,10 @@ namespace ArkFinder {
         AddToGridCallback callback = new AddToGridCallback(AddToGrid);
         this.Invoke(callback, new object[] { o });
       } else {
-        gridResult.Rows.Add(o);
+        // The row is filled before it is added, so that RowsAdded reads its TYPE on every runtime.
+        DataGridViewRow row = new DataGridViewRow();
+        row.CreateCells(gridResult, o);
+        gridResult.Rows.Add(row);
       }
     }
 

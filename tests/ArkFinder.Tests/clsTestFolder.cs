@@ -17,9 +17,13 @@ namespace ArkFinder.Tests
     {
         public string Path;
 
-        public clsTestFolder()
+        public clsTestFolder() : this(System.IO.Path.GetTempPath())
         {
-            Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "arkfinder-" + Guid.NewGuid().ToString("N"));
+        }
+
+        public clsTestFolder(string parent)
+        {
+            Path = System.IO.Path.Combine(parent, "arkfinder-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path);
         }
 
@@ -28,6 +32,7 @@ namespace ArkFinder.Tests
             string filename = System.IO.Path.Combine(Path, name);
             Directory.CreateDirectory(System.IO.Path.GetDirectoryName(filename));
             System.IO.File.WriteAllBytes(filename, data);
+            System.IO.File.SetLastWriteTime(filename, new DateTime(2020, 1, 1));
             return filename;
         }
 
@@ -57,10 +62,15 @@ namespace ArkFinder.Tests
         /// </summary>
         public static void WaitFor(Func<bool> condition)
         {
-            DateTime end = DateTime.Now.AddSeconds(30);
+            DateTime end = DateTime.Now.AddSeconds(8);
             while (!condition())
             {
-                Assert.True(DateTime.Now < end, "timed out");
+                if (DateTime.Now >= end)
+                {
+                    string forms = "";
+                    foreach (Form f in Application.OpenForms) { forms += f.GetType().Name + ":" + f.Text + ";"; foreach (Control c in f.Controls) forms += c.Text + "|"; var fi = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic); if (fi != null) forms += fi.GetValue(f); }
+                    Assert.Fail("timed out " + forms);
+                }
                 Application.DoEvents();
                 Thread.Sleep(10);
             }
