@@ -58,18 +58,20 @@ namespace ArkFinder.Tests
         }
 
         /// <summary>
-        /// Pumps the form messages until the condition holds, for at most 30 seconds.
+        /// Pumps the form messages until the condition holds, for at most 30 seconds. On a time-out
+        /// it names the open windows: a message box left open by the code is the usual cause.
         /// </summary>
         public static void WaitFor(Func<bool> condition)
         {
-            DateTime end = DateTime.Now.AddSeconds(8);
+            DateTime end = DateTime.Now.AddSeconds(30);
             while (!condition())
             {
                 if (DateTime.Now >= end)
                 {
                     string forms = "";
-                    foreach (Form f in Application.OpenForms) { forms += f.GetType().Name + ":" + f.Text + ";"; foreach (Control c in f.Controls) forms += c.Text + "|"; var fi = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic); if (fi != null) forms += fi.GetValue(f); }
-                    Assert.Fail("timed out " + forms);
+                    foreach (Form form in Application.OpenForms)
+                        forms += " " + form.GetType().Name + (form.GetType().Name == "MessageBoxForm" ? ": " + Get(form, "msgbox_text") : "");
+                    Assert.Fail("timed out; open windows:" + forms);
                 }
                 Application.DoEvents();
                 Thread.Sleep(10);
