@@ -1037,7 +1037,7 @@ namespace zaldaRex
 
 			while(num_lines_found < num_lines_back)
 			{
-				// Walks back one buffer at a time, scanning each block from its end and counting
+				// Walks back one buffer at a time, scanning the bytes before offset, last first, counting
 				// line breaks that follow printable text. It returns the offset just after the
 				// break that completes num_lines_back lines, or 0 when it reaches the start of the
 				// file.
