@@ -35,6 +35,9 @@ namespace ArkFinder.Tests
             m_Main = new frmMain();
             m_Main.Show();
             Application.DoEvents();
+            // The search thread sets the screen's controls itself, which Mono's drawing can't
+            // take at the same time as the window paints: the window is loaded, then hidden.
+            m_Main.Hide();
             m_Find = (frmFindDuplicates)clsTestFolder.Get(m_Main, "m_frmFindDuplicates");
         }
 
