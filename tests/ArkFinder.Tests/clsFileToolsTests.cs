@@ -194,13 +194,15 @@ namespace ArkFinder.Tests
         public void LoadAsTextFile_SplitsLinesAndWidensTabs()
         {
             int maxLength = -1;
-            ArrayList lines = clsFileTools.LoadAsTextFile(m_Folder.File("a.txt", "first line\r\n\r\nx\ty\nlast"), ref maxLength);
+            ArrayList lines = clsFileTools.LoadAsTextFile(m_Folder.File("a.txt", "first line\r\n\r\nx\ty\n\tlast"), ref maxLength);
 
             Assert.Equal(3, lines.Count);
             Assert.Equal("first line", ((bririRo.clsRowTextInfo)lines[0]).m_text);
             Assert.Equal("x    y", ((bririRo.clsRowTextInfo)lines[1]).m_text);
             Assert.Equal(14, ((bririRo.clsRowTextInfo)lines[1]).m_start);
-            Assert.Equal("last", ((bririRo.clsRowTextInfo)lines[2]).m_text);
+            // a leading tab is widened, and the line starts at its first printable byte
+            Assert.Equal("    last", ((bririRo.clsRowTextInfo)lines[2]).m_text);
+            Assert.Equal(19, ((bririRo.clsRowTextInfo)lines[2]).m_start);
             Assert.Equal(10, maxLength);
         }
     }

@@ -943,7 +943,7 @@ namespace bririRo.FileTools
                     {
                         // start is the absolute file offset of the first kept byte, so tabs or
                         // dropped bytes at the start of a line are not counted in it.
-                        if (sb.Length == 0)
+                        if (sb.Length == 0 || bSkip)
                             start = l+i;
 
                         sb.Append(Convert.ToChar(chr));
