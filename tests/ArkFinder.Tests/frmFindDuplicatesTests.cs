@@ -66,8 +66,16 @@ namespace ArkFinder.Tests
         private string[] Rows(bool names)
         {
             return Grid.Rows.Cast<DataGridViewRow>()
-                .Select(r => r.Cells["TYPE"].Value + (names ? " " + Path.Combine((string)r.Cells["PATH"].Value, (string)r.Cells["FILENAME"].Value).Substring(m_Folder.Path.Length + 1) : ""))
+                .Select(r => r.Cells["TYPE"].Value + (names ? " " + Name(r) : ""))
                 .ToArray();
+        }
+
+        /// <summary>
+        /// The row's file, relative to the test folder.
+        /// </summary>
+        private string Name(DataGridViewRow row)
+        {
+            return Path.Combine((string)row.Cells["PATH"].Value, (string)row.Cells["FILENAME"].Value).Substring(m_Folder.Path.Length + 1);
         }
 
         /// <summary>
@@ -77,7 +85,7 @@ namespace ArkFinder.Tests
         private string[] Names()
         {
             return Grid.Rows.Cast<DataGridViewRow>()
-                .Select(r => Path.Combine((string)r.Cells["PATH"].Value, (string)r.Cells["FILENAME"].Value).Substring(m_Folder.Path.Length + 1))
+                .Select(r => Name(r))
                 .OrderBy(n => n).ToArray();
         }
 
