@@ -15,8 +15,8 @@ namespace ArkFinder {
     }
 
     private void frmFindDuplicates_Load(object sender, EventArgs e) {
-      // The work thread updates controls directly. This turns off the cross-thread check that
-      // would otherwise throw on those calls.
+      // The search runs on the window's thread and pumps its messages itself. This turns off the
+      // cross-thread check for controls set from any other thread.
       Control.CheckForIllegalCrossThreadCalls = false;
       btnStop.Enabled = false;
       chkCompareFileName.Checked = clsConfig.CmpFileName;
@@ -122,7 +122,6 @@ namespace ArkFinder {
         return;
       }
       m_Caller = this;
-      WorkThread = new Thread(new ThreadStart(ThreadProcedure));
       txtStatus.Visible = true;
       progressBar1.Visible = true;
       progressBar2.Visible = true;
@@ -146,8 +145,7 @@ namespace ArkFinder {
       } catch {
         m_Filter.MaxSize = 0L;
       }
-      WorkThread.Priority = ThreadPriority.Normal;
-      WorkThread.Start();
+      ThreadProcedure();
     }
 
     private void btnStop_Click(object sender, EventArgs e) {
@@ -310,10 +308,11 @@ namespace ArkFinder {
 
       btnStart.Enabled = true;
       btnStop.Enabled = false;
-      gridResult.Columns["FILENAME"].Width = gridResult.Columns["FILENAME"].GetPreferredWidth(DataGridViewAutoSizeColumnMode.AllCells, true) + 4;
-      gridResult.Columns["SIZE"].Width = gridResult.Columns["SIZE"].GetPreferredWidth(DataGridViewAutoSizeColumnMode.AllCells, true) + 4;
-      gridResult.Columns["DATE"].Width = gridResult.Columns["DATE"].GetPreferredWidth(DataGridViewAutoSizeColumnMode.AllCells, true) + 4;
-      gridResult.Columns["PATH"].Width = gridResult.Columns["PATH"].GetPreferredWidth(DataGridViewAutoSizeColumnMode.AllCells, true) + 4;
+      // AutoResizeColumn measures the cells on every runtime; GetPreferredWidth does not on Mono.
+      foreach (string column in new string[] { "FILENAME", "SIZE", "DATE", "PATH" }) {
+        gridResult.AutoResizeColumn(gridResult.Columns[column].Index, DataGridViewAutoSizeColumnMode.AllCells);
+        gridResult.Columns[column].Width += 4;
+      }
       int totalWidth = 0;
       for (int i = 0; i < gridResult.Columns.Count; i++) {
         if (gridResult.Columns[i].Visible) {
@@ -628,9 +627,9 @@ namespace ArkFinder {
       dialog.SelectedPath = clsConfig.LastSrcPath;
       dialog.ShowNewFolderButton = false;
       if (dialog.ShowDialog() == DialogResult.OK) {
-        // The trailing backslash makes the prefix tests match whole folder names, so C:\Data\ is
+        // The trailing separator makes the prefix tests match whole folder names, so C:\Data\ is
         // not taken as containing C:\Database\.
-        if (!dialog.SelectedPath.EndsWith("\\")) dialog.SelectedPath += "\\";
+        if (!dialog.SelectedPath.EndsWith(Path.DirectorySeparatorChar.ToString())) dialog.SelectedPath += Path.DirectorySeparatorChar;
         clsConfig.LastSrcPath = dialog.SelectedPath;
         for (int i = 0; i < lstPathToFind.Items.Count; i++) {
           // A path inside an already listed path is rejected. The comparison ignores case.
@@ -857,7 +856,9 @@ namespace ArkFinder {
         if (extension == ".exe" || extension == ".com" || extension == ".bat" || extension == ".msi") {
           if (clsMessage.Question("Warning: This is a executable file are you shure to launch it ?") == DialogResult.No) return;
         }
-        System.Diagnostics.Process.Start(element.m_fi.FullName);
+        // On Unix the desktop's opener gets the file; Process.Start would try to run it.
+        if (Environment.OSVersion.Platform == PlatformID.Unix) System.Diagnostics.Process.Start("xdg-open", "\"" + element.m_fi.FullName + "\"");
+        else System.Diagnostics.Process.Start(element.m_fi.FullName);
       } catch (Exception ex) {
         clsMessage.Error("Error: " + ex.Message);
       }

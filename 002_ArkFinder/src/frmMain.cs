@@ -18,20 +18,25 @@ namespace ArkFinder {
 
 		public frmMain() {
 			Text = clsActivation.IsDemo() ? "ArkFinder - DEMO" : "ArkFinder";
-			ClientSize = new System.Drawing.Size(1040, 640);
 			StartPosition = FormStartPosition.CenterScreen;
 			m_frmFileCompare = new frmFileCompare();
 			clsGlobal.m_frmFileCompare = m_frmFileCompare;
 			m_frmFindDuplicates = new frmFindDuplicates();
 			tabMain.Dock = DockStyle.Fill;
+			Controls.Add(tabMain);
+			// The window fits the screens as built (the runtime may have scaled them to its font)
+			// plus the tab's border, and is sized before the screens go in.
+			System.Drawing.Size border = tabMain.Size - tabMain.DisplayRectangle.Size;
+			ClientSize = new System.Drawing.Size(Math.Max(m_frmFindDuplicates.Width, m_frmFileCompare.Width) + border.Width, Math.Max(m_frmFindDuplicates.Height, m_frmFileCompare.Height) + border.Height);
 			AddPage("Find Duplicates", m_frmFindDuplicates);
 			AddPage("File Compare", m_frmFileCompare);
-			Controls.Add(tabMain);
 			FormClosing += new FormClosingEventHandler(frmMain_FormClosing);
 		}
 
 		private void AddPage(string title, Form screen) {
 			TabPage page = new TabPage(title);
+			// A page without a size would squeeze the screen's anchored controls.
+			page.Size = tabMain.DisplayRectangle.Size;
 			page.Controls.Add(screen);
 			tabMain.TabPages.Add(page);
 			screen.Show();

@@ -78,6 +78,30 @@ namespace ArkFinder.Tests
             }
         }
 
+        /// <summary>
+        /// Runs the action, closing each message box it shows; gives the last one's text, or null.
+        /// </summary>
+        public static string DismissMessages(Action action)
+        {
+            string shown = null;
+            System.Windows.Forms.Timer dismiss = new System.Windows.Forms.Timer();
+            dismiss.Interval = 100;
+            dismiss.Tick += delegate
+            {
+                foreach (Form form in Application.OpenForms)
+                    if (form.GetType().Name == "MessageBoxForm")
+                    {
+                        shown = (string)Get(form, "msgbox_text");
+                        form.Close();
+                        return;
+                    }
+            };
+            dismiss.Start();
+            try { action(); }
+            finally { dismiss.Stop(); }
+            return shown;
+        }
+
         public static object Get(object obj, string field)
         {
             return obj.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(obj);

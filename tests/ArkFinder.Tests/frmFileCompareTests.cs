@@ -103,23 +103,7 @@ namespace ArkFinder.Tests
         [Fact]
         public void DemoMode_RefusesAFileOverOneMegabyte()
         {
-            string shown = null;
-            Timer dismiss = new Timer();
-            dismiss.Interval = 100;
-            dismiss.Tick += delegate
-            {
-                foreach (Form form in Application.OpenForms)
-                    if (form.GetType().Name == "MessageBoxForm")
-                    {
-                        shown = (string)clsTestFolder.Get(form, "msgbox_text");
-                        form.Close();
-                        return;
-                    }
-            };
-            dismiss.Start();
-
-            m_Compare.SetFile1(m_Folder.File("big.bin", new byte[1048577]));
-            dismiss.Stop();
+            string shown = clsTestFolder.DismissMessages(() => m_Compare.SetFile1(m_Folder.File("big.bin", new byte[1048577])));
 
             Assert.True(clsActivation.IsDemo());
             Assert.Equal(clsMessage.msgFileSizeLimitDemoMode, shown);

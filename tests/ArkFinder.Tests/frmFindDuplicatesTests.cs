@@ -3,6 +3,7 @@ using System.Collections;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Xunit;
 
 namespace ArkFinder.Tests
@@ -35,23 +36,15 @@ namespace ArkFinder.Tests
             m_Main = new frmMain();
             m_Main.Show();
             Application.DoEvents();
-            // The search thread sets the screen's controls itself, which Mono's drawing can't
-            // take at the same time as the window paints: the window is loaded, then hidden.
-            m_Main.Hide();
             m_Find = (frmFindDuplicates)clsTestFolder.Get(m_Main, "m_frmFindDuplicates");
         }
 
-        private void WaitSearch()
-        {
-            clsTestFolder.WaitFor(() => clsTestFolder.Get(m_Find, "WorkThread") != null);
-            clsTestFolder.WaitFor(() => !((System.Threading.Thread)clsTestFolder.Get(m_Find, "WorkThread")).IsAlive);
-            Application.DoEvents();
-        }
-
+        /// <summary>
+        /// The search runs on the window's thread: the click returns when it has ended.
+        /// </summary>
         private void Search()
         {
             clsTestFolder.Click(m_Find, "btnStart_Click");
-            WaitSearch();
         }
 
         private DataGridView Grid
@@ -160,6 +153,51 @@ namespace ArkFinder.Tests
         }
 
         [Fact]
+        public void Search_ShowsTheWholeScreenInTheWindowAndSizesTheColumnsToTheirText()
+        {
+            string name = "a-name-long-enough-to-be-cut-short.txt";
+            m_Folder.File(name, "hello");
+            m_Folder.File("sub/" + name, "hello");
+            Show();
+
+            Search();
+
+            Assert.True(Grid.Columns["FILENAME"].Width > TextRenderer.MeasureText(name, Grid.Font).Width);
+            Assert.True(Grid.Bottom <= ((StatusStrip)clsTestFolder.Get(m_Find, "statusStrip")).Top);
+            TextBox maxSize = (TextBox)clsTestFolder.Get(m_Find, "txtMaxSize");
+            Assert.True(m_Main.ClientRectangle.Contains(m_Main.RectangleToClient(maxSize.RectangleToScreen(maxSize.ClientRectangle))));
+        }
+
+        [Fact]
+        public void OpenFile_HandsTheFileToTheDesktopOpener()
+        {
+            string original = m_Folder.File("with space/a.txt", "hello");
+            m_Folder.File("sub/a.txt", "hello");
+            // an opener that writes down what it was given, first on the PATH
+            string bin = Directory.CreateDirectory(Path.Combine(m_Folder.Path, "bin")).FullName;
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" > \"" + m_Folder.Path + "/opened\"\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + bin + "/xdg-open").WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            try
+            {
+                Show();
+                Search();
+                Grid.CurrentCell = Row(original).Cells["FILENAME"];
+
+                Assert.Null(clsTestFolder.DismissMessages(() => clsTestFolder.Click(m_Find, "mnuOpenFile_Click")));
+
+                string opened = m_Folder.Path + "/opened";
+                clsTestFolder.WaitFor(() => File.Exists(opened) && File.ReadAllText(opened).EndsWith("\n"));
+                Assert.Equal(original + "\n", File.ReadAllText(opened));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+        }
+
+        [Fact]
         public void SelectAll_OnlyDuplicates_None()
         {
             m_Folder.File("a.txt", "hello");
@@ -214,7 +252,6 @@ namespace ArkFinder.Tests
             Search();
 
             clsTestFolder.Click(m_Find, "btnDeleteSelected_Click");
-            WaitSearch();
 
             Assert.True(File.Exists(original));
             Assert.False(File.Exists(duplicate));
@@ -286,10 +323,33 @@ namespace ArkFinder.Tests
             Assert.Equal(5, clsConfig.CmpSizeIndex);
             Assert.Equal(new object[] { m_Folder.Path }, clsConfig.SearchPaths.ToArray());
 
-            clsConfig.SaveConfig();
-            clsConfig.DefaultValues();
-            clsConfig.SearchPaths.Clear();
-            clsConfig.LoadConfig();
+            // The key is the user's own: the test leaves it as it found it. Mono keeps one copy of
+            // a key per path as written, and writes it out at exit: the path is clsConfig's own.
+            const string regPath = @"Software\miravel\ArkFinder_1\";
+            string[] names = null;
+            object[] values = null;
+            using (RegistryKey found = Registry.LocalMachine.OpenSubKey(regPath))
+                if (found != null)
+                {
+                    names = found.GetValueNames();
+                    values = names.Select(n => found.GetValue(n)).ToArray();
+                }
+            try
+            {
+                clsConfig.SaveConfig();
+                clsConfig.DefaultValues();
+                clsConfig.SearchPaths.Clear();
+                clsConfig.LoadConfig();
+            }
+            finally
+            {
+                using (RegistryKey key = Registry.LocalMachine.CreateSubKey(regPath))
+                {
+                    foreach (string name in key.GetValueNames()) key.DeleteValue(name);
+                    for (int i = 0; names != null && i < names.Length; i++) key.SetValue(names[i], values[i]);
+                }
+                if (names == null) Registry.LocalMachine.DeleteSubKeyTree(regPath, false);
+            }
 
             Assert.True(clsConfig.CmpFileCont);
             Assert.False(clsConfig.CmpFileDate);
