@@ -556,7 +556,7 @@ namespace ArkFinder {
     }
 
     /// <summary>
-    /// Rows are added from the work thread, so the call is re-invoked on the UI thread.
+    /// A row added from another thread is re-invoked on the UI thread.
     /// </summary>
     private void AddToGrid(object[] o) {
       if (gridResult.InvokeRequired) {
