@@ -145,18 +145,6 @@ namespace ArkFinder
                     BeginInvoke((MethodInvoker)delegate { progressBar.Value = percent; });
                     break;
                 case miravelArgs.ProgressNotificationArgs.eStatus.Success:
-                    // A move between drives is made by copying, so its source is deleted here.
-                    if (fileAction.FileAction == eFileAction.Move && fileAction.FileActionReport == eFileActionReport.SuccessCopy)
-                    {
-                        try
-                        {
-                            File.Delete(fileAction.SrcFileName);
-                        }
-                        catch (Exception ex)
-                        {
-                            if (clsConfig.LogErrors) clsLogFile.Write(string.Format("MOVING ERROR: {0} ON FILE {1}", ex.Message, fileAction.SrcFileName));
-                        }
-                    }
                     if (clsConfig.LogCopyMoveDelete)
                         clsLogFile.Write(string.Format("{0} FILE: {1} TO {2}", fileAction.FileAction == eFileAction.Move ? "MOVED" : "COPIED", fileAction.SrcFileName, fileAction.DstFileName));
                     string name = fileAction.DstFileName;

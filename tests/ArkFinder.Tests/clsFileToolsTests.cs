@@ -46,6 +46,8 @@ namespace ArkFinder.Tests
             Assert.True(clsFileTools.FileMatch("report.txt", "rep*"));
             Assert.False(clsFileTools.FileMatch("report.doc", "*.txt"));
             Assert.False(clsFileTools.FileMatch("old.txt.bak", "*.txt"));
+            // the text between stars is taken as written
+            Assert.True(clsFileTools.FileMatch("file(1).txt", "file(1)*"));
         }
 
         [Fact]
@@ -54,6 +56,8 @@ namespace ArkFinder.Tests
             var regex = clsFileTools.PrecompiledMatch("a*b*.bin");
             Assert.True(clsFileTools.FileMatch("aXXbYY.bin", regex));
             Assert.False(clsFileTools.FileMatch("bXXa.bin", regex));
+            Assert.True(clsFileTools.FileMatch("file(1).txt", clsFileTools.PrecompiledMatch("file(1)*")));
+            Assert.False(clsFileTools.FileMatch("aXb.txt", clsFileTools.PrecompiledMatch("a.b*")));
         }
 
         [Fact]
@@ -76,6 +80,11 @@ namespace ArkFinder.Tests
             WaitDone(ProgressNotificationArgs.eStatus.Error,
                 () => clsFileTools.FileCopy(this, Path.Combine(m_Folder.Path, "none.bin"), Path.Combine(m_Folder.Path, "dst.bin"), Notify));
 
+            Assert.False(File.Exists(Path.Combine(m_Folder.Path, "dst.bin")));
+
+            // with no callback the copy thread ends quietly
+            clsFileTools.FileCopy(this, Path.Combine(m_Folder.Path, "none.bin"), Path.Combine(m_Folder.Path, "dst.bin"), null);
+            Thread.Sleep(500);
             Assert.False(File.Exists(Path.Combine(m_Folder.Path, "dst.bin")));
         }
 
@@ -159,6 +168,15 @@ namespace ArkFinder.Tests
             Assert.Equal(eFileActionCompare.SizeMismatch | eFileActionCompare.ContentMismatch | eFileActionCompare.NotFound, size.CompareResult);
             Assert.Equal(eFileActionCompare.NotFound, missing.CompareResult);
             Assert.Equal(eFileActionReport.NotFound, missing.FileActionReport);
+
+            // with no callback a file that can't be opened is an error, and the thread ends quietly
+            clsFileActionCompare locked = new clsFileActionCompare(a, m_Folder.File("locked.bin", new byte[] { 1, 2, 3, 4 }));
+            using (new FileStream(locked.DstFileName, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+            {
+                clsFileTools.FileActionCompare(this, filter, new ArrayList { locked }, null);
+                Thread.Sleep(500);
+            }
+            Assert.Equal(eFileActionReport.Error, locked.FileActionReport);
         }
 
         [Fact]

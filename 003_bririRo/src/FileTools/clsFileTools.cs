@@ -66,10 +66,10 @@ namespace bririRo.FileTools
                     // Each star becomes "(.)*". For example "*.txt" splits into "" and ".txt" and
                     // gives "^(.)*(.txt)$".
                     if (i > 0) pattern_to_search += any_chars;
-                    // The text between stars is placed into the regex as written, so characters
-                    // such as '.', '+' or '(' keep their regex meaning; "a.b" also matches "axb".
-                    // '?' is not turned into a one-character wildcard.
-                    if (sp[i].Length > 0) pattern_to_search = pattern_to_search + '(' + sp[i] + ')';
+                    // The text between stars is escaped, so characters such as '.', '+' or '('
+                    // match only themselves; "a.b" does not match "axb". '?' is not turned into a
+                    // one-character wildcard.
+                    if (sp[i].Length > 0) pattern_to_search = pattern_to_search + '(' + Regex.Escape(sp[i]) + ')';
                 }
                 return (new Regex("^" + pattern_to_search + "$",
                                      RegexOptions.IgnoreCase|RegexOptions.Compiled)
@@ -77,8 +77,8 @@ namespace bririRo.FileTools
             }
             catch (System.Exception ex)
             {
-                // Invalid patterns, such as unbalanced brackets, show a message box and return
-                // null; the caller must check for null before calling FileMatch.
+                // A regex that can't be built shows a message box and returns null; the caller
+                // must check for null before calling FileMatch.
                 MessageBox.Show("Error: " + ex.Message);
                 return null;
             }
@@ -101,7 +101,7 @@ namespace bririRo.FileTools
             for (int i = 0; i < sp.Length; i++)
             {
                 if (i > 0) pattern_to_search += any_chars;
-                if (sp[i].Length > 0) pattern_to_search = pattern_to_search + '(' + sp[i] + ')';
+                if (sp[i].Length > 0) pattern_to_search = pattern_to_search + '(' + Regex.Escape(sp[i]) + ')';
             }
 
             Regex r = new Regex("^" + pattern_to_search + "$",
@@ -159,9 +159,8 @@ namespace bririRo.FileTools
                 notifArgs.Status = ProgressNotificationArgs.eStatus.Error;
                 notifArgs.Value = 0;
                 notifArgs.Message = ex.Message;
-                // On an open error the callback is called without a null check, so a null
-                // progress_notif throws here.
-                m_progress_notif(m_Caller, notifArgs);
+                if (m_progress_notif != null)
+                    m_progress_notif(m_Caller, notifArgs);
                 return;
             }
             try
@@ -175,7 +174,8 @@ namespace bririRo.FileTools
                 notifArgs.Status = ProgressNotificationArgs.eStatus.Error;
                 notifArgs.Value = 0;
                 notifArgs.Message = ex.Message;
-                m_progress_notif(m_Caller, notifArgs);
+                if (m_progress_notif != null)
+                    m_progress_notif(m_Caller, notifArgs);
                 return;
             }
 
@@ -229,9 +229,8 @@ namespace bririRo.FileTools
                 catch {}; 
                 m_bSkip = false;
             }
-
-            // close
-            if (!m_bStop && m_progress_notif != null)
+            // Success only for a copy that was neither skipped nor stopped
+            else if (m_progress_notif != null)
             {
                 notifArgs.Status = ProgressNotificationArgs.eStatus.Success;
                 notifArgs.Value = 0;
@@ -570,6 +569,28 @@ namespace bririRo.FileTools
                     {
                         fileAction.FileActionReport = eFileActionReport.SuccessCopy;
 
+                        // A move between drives is this copy, then the source is deleted.
+                        if (fileAction.FileAction == eFileAction.Move)
+                        {
+                            try
+                            {
+                                System.IO.File.Delete(fileAction.SrcFileName);
+                                fileAction.FileActionReport = eFileActionReport.SuccessMove;
+                            }
+                            catch (Exception ex)
+                            {
+                                fileAction.FileActionReport = eFileActionReport.Error;
+
+                                notifArgs.Status = ProgressNotificationArgs.eStatus.Error;
+                                notifArgs.Value = 0;
+                                notifArgs.Object = fileAction;
+                                notifArgs.Message = ex.Message;
+                                m_progress_notif(m_Caller, notifArgs);
+                                notifArgs.Message = String.Empty;
+                                continue;
+                            }
+                        }
+
                         notifArgs.Status = ProgressNotificationArgs.eStatus.Success;
                         notifArgs.Value = 0;
                         notifArgs.Object = fileAction;
@@ -640,9 +661,8 @@ namespace bririRo.FileTools
                     //--
                     if (m_Filter.CompareName)
                     {
-                        // Case-sensitive, full-path comparison. Pairs in different folders always
-                        // get a mismatch.
-                        if (fileAction.SrcFileName != fileAction.DstFileName)
+                        // Case-sensitive comparison of the names without their folders.
+                        if (Path.GetFileName(fileAction.SrcFileName) != Path.GetFileName(fileAction.DstFileName))
                             fileAction.CompareResult |= eFileActionCompare.NameMismatch;
                     }
 
@@ -717,7 +737,8 @@ namespace bririRo.FileTools
                             notifArgs.Value = 0;
                             notifArgs.Object = fileAction;
                             notifArgs.Message = ex.Message;
-                            m_progress_notif(m_Caller, notifArgs);
+                            if (m_progress_notif != null)
+                                m_progress_notif(m_Caller, notifArgs);
                             // The message is assigned again instead of being cleared, so later
                             // notices keep this error text.
                             notifArgs.Message = ex.Message;
@@ -738,7 +759,8 @@ namespace bririRo.FileTools
                             notifArgs.Value = 0;
                             notifArgs.Object = fileAction;
                             notifArgs.Message = ex.Message;
-                            m_progress_notif(m_Caller, notifArgs);
+                            if (m_progress_notif != null)
+                                m_progress_notif(m_Caller, notifArgs);
                             notifArgs.Message = ex.Message;
                             binReader1.Close();
                             continue;
