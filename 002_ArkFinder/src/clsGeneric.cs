@@ -61,8 +61,8 @@ namespace ArkFinder
                     if (char.IsControl((char)e.KeyValue))
                         return;
                     // 48 to 57 are the key codes of the top-row digits 0 to 9, which have no case
-                    // above.
-                    if (e.KeyValue >= 48 && e.KeyValue <= 57)
+                    // above; with Shift they type symbols.
+                    if (e.KeyValue >= 48 && e.KeyValue <= 57 && !e.Shift)
                         return;
 
                     break;

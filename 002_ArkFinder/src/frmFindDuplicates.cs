@@ -217,8 +217,9 @@ namespace ArkFinder {
             break;
           }
           clsFileElement other = (clsFileElement)filesList[i];
-          // m_id is unique within a search, so this skips comparing a file with itself.
-          if (current.m_id == other.m_id) {
+          // m_id is unique within a search, so this skips comparing a file with itself. Files
+          // already claimed by a group are skipped too.
+          if (current.m_id == other.m_id || other.m_bTested) {
             continue;
           }
           // Flags belong to one pair and must start empty.
@@ -249,9 +250,10 @@ namespace ArkFinder {
           if (m_Filter.CompareContent) {
             long contentResult = CompareFiles(current.m_fi.FullName, other.m_fi.FullName, m_Filter.CompareContentSizeLimit);
             compareFlags.SetFlag(contentResult);
-            // A pair is rejected only for a mismatch (bit 1) without the limit flag 16. Results
-            // that carry only 16, 32 or 64 leave the pair counted as a duplicate.
-            if ((contentResult & 1L) != 0 && (contentResult & 16L) == 0) {
+            // A pair is rejected for a mismatch (bit 1) without the limit flag 16, and when either
+            // file could not be opened (64). Results that carry only 16 or 32 leave the pair
+            // counted as a duplicate.
+            if (((contentResult & 1L) != 0 && (contentResult & 16L) == 0) || (contentResult & 64L) != 0) {
               continue;
             }
           }
@@ -477,9 +479,10 @@ namespace ArkFinder {
       // Header cells have row index -1.
       if (e.RowIndex == -1) return;
       // Column 2 holds an icon index from _iconListManager, which is replaced by its image when
-      // painted.
+      // painted. -1, a file whose icon could not be read, shows no image.
       if (e.ColumnIndex == 2) {
-        e.Value = _smallImageList.Images[(int)gridResult.Rows[e.RowIndex].Cells[2].Value];
+        int iconIndex = (int)gridResult.Rows[e.RowIndex].Cells[2].Value;
+        e.Value = iconIndex >= 0 ? _smallImageList.Images[iconIndex] : null;
         e.FormattingApplied = true;
       } else if (e.ColumnIndex == 4) {
         try {

@@ -136,6 +136,7 @@ namespace ArkFinder {
 					// already read above.
 					DefaultValues();
 				}
+				m.Close();
 			}
 			else {
 				DefaultValues();
@@ -197,6 +198,7 @@ namespace ArkFinder {
 				}
 				++j;
 			}
+			reg.Close();
 		}
 
 		/// <summary>

@@ -119,9 +119,12 @@ namespace ArkFinder.Tests
             m_Folder.File("a.bin", new byte[] { 1, 2, 3 });
             m_Folder.File("b.bin", new byte[] { 1, 2, 4 });
             m_Folder.File("sub/c.bin", new byte[] { 1, 2, 3 });
+            // a file of the same size that can't be read is not taken for a duplicate
+            string locked = m_Folder.File("d.bin", new byte[] { 1, 2, 3 });
             Show();
 
-            Search();
+            using (new FileStream(locked, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                clsTestFolder.DismissMessages(Search);
 
             Assert.Equal(new[] { "0 a.bin", "1 sub/c.bin" }, Rows(true));
             // the name differs, which is shown but not asked for
