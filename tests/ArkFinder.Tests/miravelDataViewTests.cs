@@ -156,6 +156,23 @@ namespace ArkFinder.Tests
         }
 
         [Fact]
+        public void SyncSeekView_ShowsTheRowsItLabelsAndLeavesTheNextScrollToTheUser()
+        {
+            long changed = -1;
+            m_View1.OffsetChanged += (s, e) => changed = e.Offset;
+            m_View1.FileName = m_Folder.File("a.bin", clsTestFolder.Bytes(8192));
+
+            // a partner in Text mode sends the start of a line, inside a row
+            m_View1.SyncSeekView(0x405, 0, false);
+            Assert.Equal((byte)m_View1.GetPageMinAddress(), ((byte[])clsTestFolder.Get(m_View1, "data_bytes1"))[0]);
+
+            // an offset on the page shown does not scroll; the user's next scroll is still sent
+            m_View1.SyncSeekView(0x406, 0, false);
+            ((ScrollBar)clsTestFolder.Get(m_View1, "scrollBar")).Value += 1;
+            Assert.Equal(m_View1.GetPageMinAddress(), changed);
+        }
+
+        [Fact]
         public void SearchPrevLine_FindsTheStartOfTheLinesBefore()
         {
             // lines start at 0, 4 and 8

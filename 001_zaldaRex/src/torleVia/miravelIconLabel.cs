@@ -497,6 +497,7 @@ namespace torleVia
                 b2.Dispose();
             if(b1!=null)
                 b1.Dispose();
+            sf.Dispose();
         }
     }
 }

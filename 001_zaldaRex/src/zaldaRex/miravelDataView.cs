@@ -519,7 +519,7 @@ namespace zaldaRex
 				if(BackgroundGradientBrush2 != null) BackgroundGradientBrush2.Dispose();
 				if(m_RulerTextColorBrush != null) m_RulerTextColorBrush.Dispose();
 				if(m_PenPanelSelected != null) m_PenPanelSelected.Dispose();
-				if(m_PenCursorSelectColor != null) m_PenCursorSelectColor = null;
+				if(m_PenCursorSelectColor != null) m_PenCursorSelectColor.Dispose();
 				if(m_ValueTextColorEqualBrush != null) m_ValueTextColorEqualBrush.Dispose();
 				if(m_ValueTextColorDifferentBrush != null) m_ValueTextColorDifferentBrush.Dispose();
 				if(BackgroundBrush != null) BackgroundBrush.Dispose();
@@ -622,9 +622,8 @@ namespace zaldaRex
 			{
 				if(m_ViewMode != eViewMode.Text)
 				{
-					// While a sync is pending, both files are read at m_SyncOffset rather than at
-					// the scroll position. This keeps the compared pages aligned even when this
-					// file's scroll value was clamped.
+					// While a sync is pending, both files are read at m_SyncOffset, the start of the
+					// row that holds the partner view's offset.
 					if(m_bSyncRequest)
 					{
 						m_FileNav.ReadBytes(data_bytes1, m_SyncOffset, m_BlockSize);
@@ -813,6 +812,7 @@ namespace zaldaRex
 				ruler_brush.Dispose();
 			if(ruler_brush_clear != null)
 				ruler_brush_clear.Dispose();
+			StrFrmt.Dispose();
 		}
 
 		private void DisplayHex(Graphics g, bool can_compare)
@@ -1192,7 +1192,9 @@ namespace zaldaRex
 
 			if(m_ViewMode != eViewMode.Text)
 			{
-				m_SyncOffset = offset;
+				// The partner's offset may lie inside a row: it is taken back to the row's start,
+				// where this view's page, labels and cell addresses begin.
+				m_SyncOffset = offset - offset % m_MaxCols;
 				retval = SeekView(offset);
 			}
 			else
@@ -1223,6 +1225,8 @@ namespace zaldaRex
 			}
 
 			m_bFireEventEnabled = true;
+			// Cleared here too, for a seek that left the scroll value as it was.
+			m_bSyncRequest = false;
 
 			return retval;
 		}
