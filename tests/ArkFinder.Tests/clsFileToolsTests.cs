@@ -174,9 +174,9 @@ namespace ArkFinder.Tests
             using (new FileStream(locked.DstFileName, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
             {
                 clsFileTools.FileActionCompare(this, filter, new ArrayList { locked }, null);
-                Thread.Sleep(500);
+                clsTestFolder.WaitFor(() => locked.FileActionReport == eFileActionReport.Error);
+                Thread.Sleep(100);
             }
-            Assert.Equal(eFileActionReport.Error, locked.FileActionReport);
         }
 
         [Fact]
