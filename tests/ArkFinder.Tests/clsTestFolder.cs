@@ -45,6 +45,11 @@ namespace ArkFinder.Tests
         {
             try { Directory.Delete(Path, true); }
             catch (Exception) { }
+            // What the test's windows left is finalized now, while no window is being drawn: under
+            // Mono, a font freed on the finalizer thread while the window thread makes one has
+            // corrupted the heap now and then.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
         }
 
         /// <summary>

@@ -13,6 +13,8 @@ namespace zaldaRex
 		private Rectangle m_RectContainer = Rectangle.Empty;
 		private ArrayList m_Names = new ArrayList();
 		private ArrayList m_States = new ArrayList();
+		// One font for every paint: SystemFonts.DefaultFont makes a new one on each call.
+		private static Font m_Font = SystemFonts.DefaultFont;
 
 		public clsIconSwitches(Rectangle container)
 		{
@@ -52,7 +54,7 @@ namespace zaldaRex
 				g.DrawRectangle(Pens.Gray, rct);
 				// "btnHex" is shown as "Hex"
 				string name = ((string)m_Names[i]).Replace("btn", "");
-				g.DrawString(name, SystemFonts.DefaultFont, on ? Brushes.Black : Brushes.Gray, rct, sf);
+				g.DrawString(name, m_Font, on ? Brushes.Black : Brushes.Gray, rct, sf);
 			}
 			sf.Dispose();
 		}
