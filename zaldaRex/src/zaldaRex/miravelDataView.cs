@@ -938,7 +938,7 @@ namespace zaldaRex
 			if(m_TextRows == null)
 				return;
 
-			for(int i = 0; i < (int)m_TextRows.Length; i++)
+			for(int i = 0; i < m_TextRows.Length; i++)
 			{
 				if(m_TextRows[i] != null)
 				{
@@ -1555,19 +1555,16 @@ namespace zaldaRex
 
 			if(IsOverCell(pt) && m_ViewMode != eViewMode.Text)
 			{
-				// GetCursorCoor's out parameters are declared as (row, col), but here they are
-				// received as col and row. DrawCursor and FireCellEnter are then passed (col,
-				// row), so the two swaps cancel out.
-				GetCursorCoor(pt.X, pt.Y, out col, out row, out rel_offset);
+				GetCursorCoor(pt.X, pt.Y, out row, out col, out rel_offset);
 
 				// Hover over cells past the end of the file draws no cursor and fires no event.
 				if(IsValidAddress(GetPageMinAddress() + rel_offset))
 				{
-					DrawCursor(col, row);
+					DrawCursor(row, col);
 
 					if(CellEnterEvent != null)
 					{
-						FireCellEnter(col, row);
+						FireCellEnter(row, col);
 					}
 				}
 			}
@@ -1614,7 +1611,7 @@ namespace zaldaRex
 
 			if(IsOverCell(pt) && m_ViewMode != eViewMode.Text)
 			{
-				GetCursorCoor(pt.X, pt.Y, out col, out row, out rel_offset);
+				GetCursorCoor(pt.X, pt.Y, out row, out col, out rel_offset);
 				if(m_SelectionMode == eSelectionMode.None)
 					return;
 
@@ -1648,7 +1645,7 @@ namespace zaldaRex
 
 					if(CellClickEvent != null)
 					{
-						FireCellClick(col, row);
+						FireCellClick(row, col);
 					}
 				}
 				else
@@ -1807,17 +1804,11 @@ namespace zaldaRex
 		#region Fix Rectangle & Valid methods
 		private void GetCursorRect(ref Rectangle cursor_rect, int row, int col)
 		{
-			int m_rctx, m_rcty;
-			int adj = m_Space >> 1;
-
-			m_rctx = m_Panel_X;
-			m_rcty = m_Panel_Y;
-
-			cursor_rect.X = m_rctx + (col * m_xOffsets[(int)m_ViewMode]);
+			cursor_rect.X = m_Panel_X + (col * m_xOffsets[(int)m_ViewMode]);
 			// The cell is one pixel wider than its step so that neighbouring frames overlap by a
 			// pixel.
 			cursor_rect.Width = m_xOffsets[(int)m_ViewMode] + 1;
-			cursor_rect.Y = m_rcty + (row * m_yOffset);
+			cursor_rect.Y = m_Panel_Y + (row * m_yOffset);
 			cursor_rect.Height = m_yOffset;
 		}
 
