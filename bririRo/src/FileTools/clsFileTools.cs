@@ -137,7 +137,6 @@ namespace bririRo.FileTools
         {
             int nread;
             ProgressNotificationArgs notifArgs = new ProgressNotificationArgs();
-            Exception ex;
             long lpos=0;
 
             // start
@@ -153,9 +152,8 @@ namespace bririRo.FileTools
             {
                 m_BinReader = new BinaryReader(new FileStream(m_FileName1, FileMode.Open, FileAccess.Read));
             }
-            catch (System.Exception e)
+            catch (System.Exception ex)
             {
-                ex = e;
                 notifArgs.Status = ProgressNotificationArgs.eStatus.Error;
                 notifArgs.Value = 0;
                 notifArgs.Message = ex.Message;
@@ -167,9 +165,8 @@ namespace bririRo.FileTools
             {
                 m_BinWriter = new BinaryWriter(new FileStream(m_FileName2, FileMode.Create, FileAccess.Write));
             }
-            catch (System.Exception e)
+            catch (System.Exception ex)
             {
-                ex = e;
                 m_BinReader.Close();
                 notifArgs.Status = ProgressNotificationArgs.eStatus.Error;
                 notifArgs.Value = 0;
@@ -308,7 +305,7 @@ namespace bririRo.FileTools
                 if (done != notifArgs.Value)
                 {
                     notifArgs.Status = ProgressNotificationArgs.eStatus.Copyng;
-                    notifArgs.Value = (int)done; 
+                    notifArgs.Value = done; 
                     m_progress_notif(m_Caller, notifArgs);
                 }
                 cDone++;
@@ -511,7 +508,7 @@ namespace bririRo.FileTools
                             if (done2 != notifArgsDONE.Value)
                             {
                                 notifArgsDONE.Status = ProgressNotificationArgs.eStatus.PercentualProgress;
-                                notifArgsDONE.Value = (int)done2; 
+                                notifArgsDONE.Value = done2; 
                                 m_progress_notif(m_Caller, notifArgsDONE);
                             }
                         }
@@ -779,7 +776,7 @@ namespace bririRo.FileTools
                                 if (done != notifArgs.Value)
                                 {
                                     notifArgs.Status = ProgressNotificationArgs.eStatus.Running;
-                                    notifArgs.Value = (int)done; 
+                                    notifArgs.Value = done; 
                                     notifArgs.Object = fileAction;
                                     m_progress_notif(m_Caller, notifArgs);
                                 }
@@ -890,8 +887,8 @@ namespace bririRo.FileTools
         {
             int nread;
             // Counts bytes that look like text: printable or 32 and above, plus CR, LF and TAB.
-            int NotNonTextFiles = 0;
-            int NonTextFiles = 0;
+            int TextBytes = 0;
+            int NonTextBytes = 0;
             BinaryReader reader;
 
             byte[] Buffer = new byte[BUFFERSIZE];
@@ -910,9 +907,9 @@ namespace bririRo.FileTools
             for (int i=0; i < nread; i++)
             {
                 if (Buffer[i] >= 32 || Buffer[i] == 13 || Buffer[i] == 10 || Buffer[i]==9)
-                    NotNonTextFiles++;
+                    TextBytes++;
                 else
-                    NonTextFiles++;
+                    NonTextBytes++;
             }
             
             // close
@@ -923,7 +920,7 @@ namespace bririRo.FileTools
 
             // More than 90% text bytes are needed, using integer division. For 1000 bytes, 905
             // give 90 and fail, while 910 give 91 and pass.
-            return (NotNonTextFiles*100/nread > 90);
+            return (TextBytes*100/nread > 90);
         }
 
         //--
