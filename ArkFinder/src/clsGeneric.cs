@@ -60,9 +60,8 @@ namespace ArkFinder
                     // pass through.
                     if (char.IsControl((char)e.KeyValue))
                         return;
-                    // 48 to 57 are the key codes of the top-row digits 0 to 9, which have no case
-                    // above; with Shift they type symbols.
-                    if (e.KeyValue >= 48 && e.KeyValue <= 57 && !e.Shift)
+                    // The top-row digits 0 to 9 have no case above; with Shift they type symbols.
+                    if (e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9 && !e.Shift)
                         return;
 
                     break;
