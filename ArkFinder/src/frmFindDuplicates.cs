@@ -145,14 +145,14 @@ namespace ArkFinder {
       } catch {
         m_Filter.MaxSize = 0L;
       }
-      ThreadProcedure();
+      FindDuplicates();
     }
 
     private void btnStop_Click(object sender, EventArgs e) {
       m_bStop = true;
     }
 
-    private void ThreadProcedure() {
+    private void FindDuplicates() {
       bRunning = true;
       cntDirs = 0;
       cntFiles = 0;
@@ -379,7 +379,7 @@ namespace ArkFinder {
         percent = position * 100L / reader1.BaseStream.Length;
         if (percent != progressArgs.Value) {
           progressArgs.Status = miravelArgs.ProgressNotificationArgs.eStatus.SubProgress;
-          progressArgs.Value = (int)percent;
+          progressArgs.Value = percent;
           m_progress_notif(m_Caller, progressArgs);
         }
         long count = Math.Min(read1, read2);
