@@ -163,8 +163,6 @@ namespace ArkFinder
         /// </summary>
         private void miravelDataView1_OffsetChanged(object sender, miravelDataView.OffsetChangedEventArgs e)
         {
-            miravelDataView dataview = (miravelDataView)sender;
-
             if (chkSyncView.Checked)
             {
                 miravelDataView2.SyncSeekView(e.Offset,e.LineNum,e.UseLine);
@@ -254,8 +252,6 @@ namespace ArkFinder
         /// </summary>
         private void miravelDataView2_OffsetChanged(object sender, miravelDataView.OffsetChangedEventArgs e)
         {
-            miravelDataView dataview = (miravelDataView)sender;
-
             if (chkSyncView.Checked)
             {
                 miravelDataView1.SyncSeekView(e.Offset, e.LineNum, e.UseLine);

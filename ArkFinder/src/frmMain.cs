@@ -125,13 +125,13 @@ namespace ArkFinder {
 							}
 							SearchPaths.Add(value);
 						}
-						catch(Exception err) {
+						catch(Exception) {
 							break;
 						}
 						++i;
 					}
 				}
-				catch(Exception err) {
+				catch(Exception) {
 					// One bad or missing value drops every setting to its default, including those
 					// already read above.
 					DefaultValues();
@@ -175,7 +175,7 @@ namespace ArkFinder {
 				try {
 					reg.SetValue(string.Format("SearchPath{0}", i + 1), (string)SearchPaths[i]);
 				}
-				catch(Exception err) {
+				catch(Exception) {
 					break;
 				}
 			}
@@ -193,7 +193,7 @@ namespace ArkFinder {
 					}
 					reg.SetValue(path, "");
 				}
-				catch(Exception err) {
+				catch(Exception) {
 					break;
 				}
 				++j;
